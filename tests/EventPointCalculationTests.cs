@@ -13,12 +13,13 @@ namespace ProSekaiEventCalculator.Tests
         [Fact]
         public void ReachableTargetIsMetExactlyInTheFewestPlays()
         {
-            // With no bonus, 800,000 gives 140 points and 820,000 gives 141: 5 x 140 + 141 = 841.
-            var results = calculation.CalculateOptimalCombinations(841, 0, 800000, 820000, CancellationToken.None);
+            // With no bonus, 800,000 gives 140 points and 820,000 gives 141: 2 x 141 x 25 + 140 = 7190,
+            // which needs the same score and boost level twice.
+            var results = calculation.CalculateOptimalCombinations(7190, 0, 800000, 820000, CancellationToken.None);
 
-            Assert.Equal(841, results.Sum(r => r.TotalEP));
+            Assert.Equal(7190, results.Sum(r => r.TotalEP));
             Assert.All(results, r => Assert.Equal(r.EPPerPlay * r.PlayCount, r.TotalEP));
-            Assert.Equal(2, results.Sum(r => r.PlayCount));
+            Assert.Equal(3, results.Sum(r => r.PlayCount));
         }
 
         [Fact]

@@ -73,16 +73,14 @@ namespace ProSekaiEventCalculator.Model
                 {
                     int pointWithFlame = scorePoint * flameMultipliers[flameIndex];
 
-                    // Iterates over a snapshot so totals added in this pass do not extend again
-                    // within the same score and boost level.
-                    var currentKeys = new Dictionary<int, List<(int, int, int)>>(dp);
-
-                    foreach (var prevPair in currentKeys)
+                    // Visits the totals in ascending order as they stand, so a total reached in
+                    // this pass extends again and one score and boost level can be played many times.
+                    for (int prevPoints = 0; prevPoints <= targetEP; prevPoints++)
                     {
                         cancellationToken.ThrowIfCancellationRequested();
 
-                        int prevPoints = prevPair.Key;
-                        var prevCombinations = prevPair.Value;
+                        if (!dp.TryGetValue(prevPoints, out var prevCombinations))
+                            continue;
                         int totalPoints = prevPoints + pointWithFlame;
 
                         // Totals above the target are dropped, which keeps the table no larger
