@@ -21,6 +21,9 @@ namespace ProSekaiEventCalculator.Tests
             var keys = typeof(Strings).GetProperties().Where(p => p.PropertyType == typeof(string)).Select(p => p.Name);
 
             Assert.All(keys, key => Assert.False(string.IsNullOrWhiteSpace(table.GetString(key)), key));
+            // The result window's header texts take the points needed, then the bonus and the two scores.
+            Assert.Contains("100,000", string.Format(table.GetString("RequiredEPFormat"), 100000));
+            Assert.Contains("800,000", string.Format(table.GetString("BaseInfoFormat"), 75.0, 800000, 1000000));
         }
 
         [Fact]

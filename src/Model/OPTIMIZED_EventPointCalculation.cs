@@ -181,9 +181,10 @@ namespace ProSekaiEventCalculator.Model
         public int EPPerPlay { get; set; }
 
         /// <summary>
-        /// Shows the 20000-wide bracket that holds Score, so 850000 shows as 840,000~859,999.
+        /// The 20000-wide bracket that holds Score, so 850000 shows as 840,000~859,999.
         /// </summary>
-        public string DisplayText => $"{(Score / 20000) * 20000:N0}~{((Score / 20000) * 20000) + 19999:N0}점 × {FlameBoost}불";
+        public string ScoreRange => $"{(Score / 20000) * 20000:N0}~{((Score / 20000) * 20000) + 19999:N0}";
+        public string DisplayText => $"{ScoreRange}점 × {FlameBoost}불";
         public string FlameText => $"{FlameBoost}불";
     }
 
@@ -201,5 +202,37 @@ namespace ProSekaiEventCalculator.Model
         /// </summary>
         public string FlameText => FlameUsed > 0 ?
         $"{FlameUsed}{ProSekaiEventCalculator.Helpers.LocalizationHelper.Instance["FlameUnit"]}" : "-";
+
+        /// <summary>
+        /// Makes a row for each score range and boost level above 0. The range's 0-boost plays fill
+        /// its first row, or a row of their own where the range has no boost.
+        /// </summary>
+        public static List<GroupedPlayResult> FromPlayResults(IEnumerable<PlayResult> results)
+        {
+            var rows = new List<GroupedPlayResult>();
+            foreach (var range in results.GroupBy(r => r.ScoreRange))
+            {
+                var rangeRows = range.Where(r => r.FlameBoost > 0).Select(r => new GroupedPlayResult
+                {
+                    ScoreRange = range.Key,
+                    EPPerPlayWithFlame = r.EPPerPlay,
+                    PlayCountWithFlame = r.PlayCount,
+                    FlameUsed = r.FlameBoost,
+                    TotalEP = r.TotalEP
+                }).ToList();
+
+                PlayResult zeroFlame = range.FirstOrDefault(r => r.FlameBoost == 0);
+                if (zeroFlame != null)
+                {
+                    if (rangeRows.Count == 0)
+                        rangeRows.Add(new GroupedPlayResult { ScoreRange = range.Key });
+                    rangeRows[0].EPPerPlay0Flame = zeroFlame.EPPerPlay;
+                    rangeRows[0].PlayCount0Flame = zeroFlame.PlayCount;
+                    rangeRows[0].TotalEP += zeroFlame.TotalEP;
+                }
+                rows.AddRange(rangeRows);
+            }
+            return rows;
+        }
     }
 }

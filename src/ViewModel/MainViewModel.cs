@@ -1,13 +1,19 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Input;
 using ProSekaiEventCalculator.Helpers;
 using ProSekaiEventCalculator.Model;
+using ProSekaiEventCalculator.View;
 
 namespace ProSekaiEventCalculator.ViewModel
 {
     /// <summary>
-    /// Holds the main window's inputs, kept in the settings file, with its theme and language.
+    /// Holds the main window's inputs, kept in the settings file, with its theme and language,
+    /// and the result rows that the result window shows.
     /// </summary>
     public class MainViewModel : INotifyPropertyChanged
     {
@@ -15,6 +21,7 @@ namespace ProSekaiEventCalculator.ViewModel
 
         public MainViewModel()
         {
+            CalculateCommand = new RelayCommand(Calculate);
             // A saved theme is applied at once; with none, no theme is loaded.
             if (!string.IsNullOrEmpty(settings.LastSelectedTheme))
                 ((App)Application.Current).ChangeTheme(settings.LastSelectedTheme);
@@ -74,6 +81,37 @@ namespace ProSekaiEventCalculator.ViewModel
                 ((App)Application.Current).ChangeTheme(value);
                 Save();
             }
+        }
+
+        public ICommand CalculateCommand { get; }
+
+        public List<GroupedPlayResult> GroupedResults { get; private set; }
+
+        public string RequiredEPText => string.Format(Localization["RequiredEPFormat"], TargetEventPoints - CurrentEventPoints);
+
+        public string BaseInfoText => string.Format(Localization["BaseInfoFormat"], EventBonus, MinScore, MaxScore);
+
+        private async void Calculate()
+        {
+            var loadingViewModel = new LoadingViewModel();
+            var loadingWindow = new LoadingWindow { DataContext = loadingViewModel, Owner = Application.Current.MainWindow };
+            loadingWindow.Show();
+            int targetEP = TargetEventPoints - CurrentEventPoints;
+            List<PlayResult> results;
+            try
+            {
+                results = await Task.Run(() => new EventPointCalculation().CalculateOptimalCombinations(
+                    targetEP, EventBonus, MinScore, MaxScore, loadingViewModel.Token));
+            }
+            catch (OperationCanceledException)
+            {
+                // The user closed the loading window, which cancelled the calculation.
+                return;
+            }
+            loadingWindow.Close();
+
+            GroupedResults = GroupedPlayResult.FromPlayResults(results);
+            new ResultWindow { DataContext = this, Owner = Application.Current.MainWindow }.ShowDialog();
         }
 
         private void Save([CallerMemberName] string propertyName = null)
