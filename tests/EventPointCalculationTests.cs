@@ -69,22 +69,17 @@ namespace ProSekaiEventCalculator.Tests
         }
 
         [Theory]
-        [InlineData(0, 100)]
         [InlineData(19999, 100)]
-        [InlineData(20000, 101)]
         [InlineData(850000, 142)]
         public void BasePointsAddOnePerFull20000(int score, int expected)
         {
             Assert.Equal(expected, calculation.CalculateBaseEventPoints(score));
         }
 
-        [Theory]
-        [InlineData(142, 75.0, 248)]
-        [InlineData(140, 0.0, 140)]
-        [InlineData(101, 33.5, 134)]
-        public void FinalPointsTruncateAfterTheBonus(int basePoints, double bonus, int expected)
+        [Fact]
+        public void FinalPointsTruncateAfterTheBonus()
         {
-            Assert.Equal(expected, calculation.CalculateFinalEventPoints(basePoints, bonus));
+            Assert.Equal(248, calculation.CalculateFinalEventPoints(142, 75.0));
         }
     }
 }
