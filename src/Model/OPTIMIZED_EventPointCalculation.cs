@@ -149,7 +149,7 @@ namespace ProSekaiEventCalculator.Model
             // 점수 구간별로 그룹화
             var groupedResults = results
                 .GroupBy(r => new {
-                    ScoreRange = $"{(r.Score / 20000) * 20000:N0}~{((r.Score / 20000) * 20000) + 19999:N0}",
+                    ScoreRange = r.ScoreRange,
                     FlameBoost = r.FlameBoost
                 })
                 .Select(g => new PlayResult
