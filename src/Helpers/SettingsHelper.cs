@@ -29,8 +29,9 @@ namespace ProSekaiEventCalculator.Helpers
 
         public static void SaveSettings(AppSettings settings)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(SettingsPath));
-            File.WriteAllText(SettingsPath, JsonSerializer.Serialize(settings));
+            string path = SettingsPath;
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, JsonSerializer.Serialize(settings));
         }
     }
 }

@@ -87,7 +87,9 @@ namespace ProSekaiEventCalculator.ViewModel
 
         public List<GroupedPlayResult> GroupedResults { get; private set; }
 
-        public string RequiredEPText => string.Format(Localization["RequiredEPFormat"], TargetEventPoints - CurrentEventPoints);
+        private int RequiredEventPoints => TargetEventPoints - CurrentEventPoints;
+
+        public string RequiredEPText => string.Format(Localization["RequiredEPFormat"], RequiredEventPoints);
 
         public string BaseInfoText => string.Format(Localization["BaseInfoFormat"], EventBonus, MinScore, MaxScore);
 
@@ -96,12 +98,11 @@ namespace ProSekaiEventCalculator.ViewModel
             var loadingViewModel = new LoadingViewModel();
             var loadingWindow = new LoadingWindow { DataContext = loadingViewModel, Owner = Application.Current.MainWindow };
             loadingWindow.Show();
-            int targetEP = TargetEventPoints - CurrentEventPoints;
             List<PlayResult> results;
             try
             {
                 results = await Task.Run(() => new EventPointCalculation().CalculateOptimalCombinations(
-                    targetEP, EventBonus, MinScore, MaxScore, loadingViewModel.Token));
+                    RequiredEventPoints, EventBonus, MinScore, MaxScore, loadingViewModel.Token));
             }
             catch (OperationCanceledException)
             {
