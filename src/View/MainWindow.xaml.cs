@@ -28,10 +28,11 @@ namespace ProSekaiEventCalculator.View
             var textBox = sender as TextBox;
 
             // 현재 텍스트와 선택 영역을 고려해 새로운 텍스트 생성
-            string newText = textBox.Text.Insert(textBox.SelectionStart, e.Text);
+            string remainingText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength);
+            string newText = remainingText.Insert(textBox.SelectionStart, e.Text);
 
             // 소수점이 이미 있고, 새로 입력되는 것에 소수점이 있으면 차단
-            if (e.Text == "." && textBox.Text.Contains("."))
+            if (e.Text == "." && remainingText.Contains("."))
             {
                 e.Handled = true;
                 return;
@@ -64,10 +65,9 @@ namespace ProSekaiEventCalculator.View
 
         private static bool IsTextAllowed(string text)
         {
-            // Pasted text may hold digits, dots and minus signs, which is looser than the typing
-            // filters.
-            Regex regex = new Regex("[^0-9.-]+");
-            return !regex.IsMatch(text);
+            // Pasted text may hold digits and at most one dot, so no minus sign or second dot gets in.
+            Regex regex = new Regex(@"^[0-9]*\.?[0-9]*$");
+            return regex.IsMatch(text);
         }
 
         protected override void OnSourceInitialized(System.EventArgs e)
