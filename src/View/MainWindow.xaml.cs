@@ -39,10 +39,9 @@ namespace ProSekaiEventCalculator.View
             }
 
             // 유효한 소수 형식인지 검증 (0-9, . 만 허용, 음수 제외)
-            Regex regex = new Regex(@"^[0-9]*\.?[0-9]*$");
             // Allows an empty string, a lone dot and a trailing dot, so the value still needs a
             // later number check.
-            e.Handled = !regex.IsMatch(newText);
+            e.Handled = !IsTextAllowed(newText);
         }
 
         // 붙여넣기
@@ -65,7 +64,8 @@ namespace ProSekaiEventCalculator.View
 
         private static bool IsTextAllowed(string text)
         {
-            // Pasted text may hold digits and at most one dot, so no minus sign or second dot gets in.
+            // Digits with at most one dot. A paste is checked alone, not with the box's text, so
+            // it brings no minus sign or second dot of its own.
             Regex regex = new Regex(@"^[0-9]*\.?[0-9]*$");
             return regex.IsMatch(text);
         }
