@@ -126,10 +126,10 @@ namespace ProSekaiEventCalculator.Model
                 // returned list.
                 foreach (var (score, flameIndex, plays) in dp[targetEP])
                 {
-                    int basePoint = scorePointsCache[score];
+                    int scorePoint = scorePointsCache[score];
                     // Multiplies plays by points per play, so 3 plays of 248 points at level 1
                     // gives 248 × 5 × 3 = 3720.
-                    int totalPoint = basePoint * flameMultipliers[flameIndex] * plays;
+                    int totalPoint = scorePoint * flameMultipliers[flameIndex] * plays;
 
                     results.Add(new PlayResult
                     {
@@ -137,7 +137,7 @@ namespace ProSekaiEventCalculator.Model
                         FlameBoost = flameIndex,
                         PlayCount = plays,
                         TotalEP = totalPoint,
-                        EPPerPlay = basePoint * flameMultipliers[flameIndex]
+                        EPPerPlay = scorePoint * flameMultipliers[flameIndex]
                     });
                 }
 
