@@ -37,8 +37,7 @@ namespace ProSekaiEventCalculator {
                 ResourceDictionary themeDictionary = new ResourceDictionary();
                 // For example, "Winter" becomes "Themes/WinterTheme.xaml"; a name with no such
                 // file throws when Source is set.
-                string themePath = "Themes/" + themeName + "Theme.xaml";
-                themeDictionary.Source = new Uri(themePath, UriKind.Relative);
+                themeDictionary.Source = new Uri("Themes/" + themeName + "Theme.xaml", UriKind.Relative);
                 this.Resources.MergedDictionaries.Add(themeDictionary);
                 if (MainWindow != null) {
                     MainWindow.BeginAnimation(UIElement.OpacityProperty, fadeIn);
@@ -53,8 +52,7 @@ namespace ProSekaiEventCalculator {
             
             this.Resources.MergedDictionaries.Clear();
             ResourceDictionary dictionary = new ResourceDictionary();
-            string path = "Themes/" + themeName + "Theme.xaml";
-            dictionary.Source = new Uri(path, UriKind.Relative);
+            dictionary.Source = new Uri("Themes/" + themeName + "Theme.xaml", UriKind.Relative);
             this.Resources.MergedDictionaries.Add(dictionary);
         }
     }
