@@ -28,19 +28,12 @@ namespace ProSekaiEventCalculator.View
             var textBox = sender as TextBox;
 
             // 현재 텍스트와 선택 영역을 고려해 새로운 텍스트 생성
-            string remainingText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength);
-            string newText = remainingText.Insert(textBox.SelectionStart, e.Text);
-
-            // 소수점이 이미 있고, 새로 입력되는 것에 소수점이 있으면 차단
-            if (e.Text == "." && remainingText.Contains("."))
-            {
-                e.Handled = true;
-                return;
-            }
+            string newText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength)
+                .Insert(textBox.SelectionStart, e.Text);
 
             // 유효한 소수 형식인지 검증 (0-9, . 만 허용, 음수 제외)
-            // Allows an empty string, a lone dot and a trailing dot, so the value still needs a
-            // later number check.
+            // Refuses a second dot. Allows an empty string, a lone dot and a trailing dot, so the
+            // value still needs a later number check.
             e.Handled = !IsTextAllowed(newText);
         }
 
